@@ -761,7 +761,7 @@ public class mainmenu : MonoBehaviour
         {
             if (leveldurum5[x - 1] != 0)
             {
-                Application.LoadLevel("car4level" + levelname);
+                Application.LoadLevel("car5level" + levelname);
             }
         }
     }
