@@ -554,18 +554,18 @@ public class mainmenu : MonoBehaviour
             cameraposition2.rotation = camera1.transform.rotation;
 
         }
-        // The lerp factor is deltaTime × 4. At 60 fps that closes about 6.7 % of the remaining gap
-        // each frame, so the pose converges without landing exactly, which is why the checks above
-        // use a 0.01 tolerance.
+        // The lerp factor is deltaTime × 4, with angles taken the short way round. At 60 fps that
+        // closes about 6.7 % of the remaining gap each frame, so the pose converges without landing
+        // exactly, which is why the checks above use a 0.01 tolerance.
         if (sıra1 && !sıra2 && !camera1.GetComponent<VehicleCameraController>().enabled)
         {
             camera1.transform.position = Vector3.Lerp(camera1.transform.position, cameraposition1.position, Time.deltaTime * 4f);
-            camera1.transform.localEulerAngles = Vector3.Lerp(camera1.transform.localEulerAngles, cameraposition1.localEulerAngles, Time.deltaTime * 4f);
+            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(camera1.transform.localEulerAngles.x, cameraposition1.localEulerAngles.x, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.y, cameraposition1.localEulerAngles.y, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.z, cameraposition1.localEulerAngles.z, Time.deltaTime * 4f));
         }
         if (sıra1 && sıra2)
         {
             camera1.transform.position = Vector3.Lerp(camera1.transform.position, cameraposition2.position, Time.deltaTime * 4f);
-            camera1.transform.localEulerAngles = Vector3.Lerp(camera1.transform.localEulerAngles, cameraposition2.localEulerAngles, Time.deltaTime * 4f);
+            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(camera1.transform.localEulerAngles.x, cameraposition2.localEulerAngles.x, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.y, cameraposition2.localEulerAngles.y, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.z, cameraposition2.localEulerAngles.z, Time.deltaTime * 4f));
         }
          if (camera1.GetComponent<VehicleCameraController>().enabled)
         {
@@ -585,7 +585,7 @@ public class mainmenu : MonoBehaviour
     
     /// <summary>
     /// Steps back one screen: CarSelect goes to MainPage, Level goes to CarSelect, and Settings
-    /// goes to CarSelect. Purchase flags are saved first.
+    /// goes to MainPage. Purchase flags are saved first.
     /// </summary>
     public void Backbutton()
     {
@@ -638,7 +638,7 @@ public class mainmenu : MonoBehaviour
         if (screenname == "SettingsScreen")
         {
             backandhomebutton.sprite = MainMenu;
-            screenname = "CarSelectScreen";
+            screenname = "MainPage";
             animasyonlar[3].SetBool("geç1",false);
             animasyonlar[0].SetBool("geç1", true);
             settingsbutton.gameObject.SetActive(true);

@@ -59,6 +59,13 @@ namespace UnityEngine
         {
             return (int)Math.Floor(f);
         }
+
+        // Lerps between two angles in degrees the short way round, across 0/360.
+        public static float LerpAngle(float a, float b, float t)
+        {
+            float delta = ((b - a) % 360 + 540) % 360 - 180;
+            return a + delta * Math.Clamp(t, 0f, 1f);
+        }
     }
 
     public static class Time
