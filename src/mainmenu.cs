@@ -560,12 +560,14 @@ public class mainmenu : MonoBehaviour
         if (sıra1 && !sıra2 && !camera1.GetComponent<VehicleCameraController>().enabled)
         {
             camera1.transform.position = Vector3.Lerp(camera1.transform.position, cameraposition1.position, Time.deltaTime * 4f);
-            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(camera1.transform.localEulerAngles.x, cameraposition1.localEulerAngles.x, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.y, cameraposition1.localEulerAngles.y, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.z, cameraposition1.localEulerAngles.z, Time.deltaTime * 4f));
+            Vector3 from = camera1.transform.localEulerAngles, to = cameraposition1.localEulerAngles;
+            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(from.x, to.x, Time.deltaTime * 4f), Mathf.LerpAngle(from.y, to.y, Time.deltaTime * 4f), Mathf.LerpAngle(from.z, to.z, Time.deltaTime * 4f));
         }
         if (sıra1 && sıra2)
         {
             camera1.transform.position = Vector3.Lerp(camera1.transform.position, cameraposition2.position, Time.deltaTime * 4f);
-            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(camera1.transform.localEulerAngles.x, cameraposition2.localEulerAngles.x, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.y, cameraposition2.localEulerAngles.y, Time.deltaTime * 4f), Mathf.LerpAngle(camera1.transform.localEulerAngles.z, cameraposition2.localEulerAngles.z, Time.deltaTime * 4f));
+            Vector3 from = camera1.transform.localEulerAngles, to = cameraposition2.localEulerAngles;
+            camera1.transform.localEulerAngles = new Vector3(Mathf.LerpAngle(from.x, to.x, Time.deltaTime * 4f), Mathf.LerpAngle(from.y, to.y, Time.deltaTime * 4f), Mathf.LerpAngle(from.z, to.z, Time.deltaTime * 4f));
         }
          if (camera1.GetComponent<VehicleCameraController>().enabled)
         {
