@@ -147,15 +147,15 @@ public class mainmenu : MonoBehaviour
         // shown.
         for (int i = 0; i < leveldurum.Length; i++)
         {
-            leveldurum1[i] = PlayerPrefs.GetFloat("leveldurum" + 0 + "level" + 1 * i);
+            leveldurum1[i] = PlayerPrefs.GetFloat("leveldurum" + 0 + "level" + i);
             yıldızsayısı[0] = yıldızsayısı[0] + leveldurum1[i];
-            leveldurum2[i] = PlayerPrefs.GetFloat("leveldurum" + 1 + "level" + 1 * i);
+            leveldurum2[i] = PlayerPrefs.GetFloat("leveldurum" + 1 + "level" + i);
             yıldızsayısı[1] = yıldızsayısı[1] + leveldurum2[i];
-            leveldurum3[i] = PlayerPrefs.GetFloat("leveldurum" + 2 + "level" + 1 * i);
+            leveldurum3[i] = PlayerPrefs.GetFloat("leveldurum" + 2 + "level" + i);
             yıldızsayısı[2] = yıldızsayısı[2] + leveldurum3[i];
-            leveldurum4[i] = PlayerPrefs.GetFloat("leveldurum" + 3 + "level" + 1 * i);
+            leveldurum4[i] = PlayerPrefs.GetFloat("leveldurum" + 3 + "level" + i);
             yıldızsayısı[3] = yıldızsayısı[3] + leveldurum4[i];
-            leveldurum5[i] = PlayerPrefs.GetFloat("leveldurum" + 4 + "level" + 1 * i);
+            leveldurum5[i] = PlayerPrefs.GetFloat("leveldurum" + 4 + "level" + i);
             yıldızsayısı[4] = yıldızsayısı[4] + leveldurum5[i];
         }
         // level holds the buttons of the selected car's level parent only. Every per-level loop
@@ -270,7 +270,7 @@ public class mainmenu : MonoBehaviour
         for (int i = 0; i < cars.Length; i++)
         {
             
-            satınalınma[i] = PlayerPrefs.GetInt("satınalınma" + 1 * i);
+            satınalınma[i] = PlayerPrefs.GetInt("satınalınma" + i);
         }
 
         // Writes the level states back to PlayerPrefs so the 0.001 seeds from Awake are stored,
@@ -279,11 +279,11 @@ public class mainmenu : MonoBehaviour
         for (int i = 0; i < leveldurum.Length; i++)
         {
             level[i].GetComponentInChildren<Text>().text = (i + 1).ToString();
-            PlayerPrefs.SetFloat("leveldurum" + 0 + "level" + 1 * i, leveldurum1[i]);
-            PlayerPrefs.SetFloat("leveldurum" + 1 + "level" + 1 * i, leveldurum2[i]);
-            PlayerPrefs.SetFloat("leveldurum" + 2 + "level" + 1 * i, leveldurum3[i]);
-            PlayerPrefs.SetFloat("leveldurum" + 3 + "level" + 1 * i, leveldurum4[i]);
-            PlayerPrefs.SetFloat("leveldurum" + 4 + "level" + 1 * i, leveldurum5[i]);
+            PlayerPrefs.SetFloat("leveldurum" + 0 + "level" + i, leveldurum1[i]);
+            PlayerPrefs.SetFloat("leveldurum" + 1 + "level" + i, leveldurum2[i]);
+            PlayerPrefs.SetFloat("leveldurum" + 2 + "level" + i, leveldurum3[i]);
+            PlayerPrefs.SetFloat("leveldurum" + 3 + "level" + i, leveldurum4[i]);
+            PlayerPrefs.SetFloat("leveldurum" + 4 + "level" + i, leveldurum5[i]);
             // activeInHierarchy is used to find the current car, because only levelparents[d] is
             // switched on at a time.
             if (levelparents[0].activeInHierarchy == true)
@@ -594,7 +594,7 @@ public class mainmenu : MonoBehaviour
         for (int i = 0; i < cars.Length; i++)
         {
             
-            PlayerPrefs.SetInt("satınalınma" + 1 * i, satınalınma[i]);
+            PlayerPrefs.SetInt("satınalınma" + i, satınalınma[i]);
         }
         // Re-enables the first 18 level buttons hidden by paging, so level must hold at least 18
         // entries.
@@ -885,11 +885,11 @@ public class mainmenu : MonoBehaviour
             {
 
                 level[i].GetComponentInChildren<Text>().text = (i + 1).ToString();
-                PlayerPrefs.SetFloat("leveldurum" + 0 + "level" + 1 * i, leveldurum1[i]);
-                PlayerPrefs.SetFloat("leveldurum" + 1 + "level" + 1 * i, leveldurum2[i]);
-                PlayerPrefs.SetFloat("leveldurum" + 2 + "level" + 1 * i, leveldurum3[i]);
-                PlayerPrefs.SetFloat("leveldurum" + 3 + "level" + 1 * i, leveldurum4[i]);
-                PlayerPrefs.SetFloat("leveldurum" + 4 + "level" + 1 * i, leveldurum5[i]);
+                PlayerPrefs.SetFloat("leveldurum" + 0 + "level" + i, leveldurum1[i]);
+                PlayerPrefs.SetFloat("leveldurum" + 1 + "level" + i, leveldurum2[i]);
+                PlayerPrefs.SetFloat("leveldurum" + 2 + "level" + i, leveldurum3[i]);
+                PlayerPrefs.SetFloat("leveldurum" + 3 + "level" + i, leveldurum4[i]);
+                PlayerPrefs.SetFloat("leveldurum" + 4 + "level" + i, leveldurum5[i]);
                 if (levelparents[0].activeInHierarchy == true)
                 {
                     if (leveldurum1[i] == 0)
